@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class flicker1 : MonoBehaviour
+{
+	public bool flickering;
+
+	public flicker1()
+	{
+		this.flickering = true;
+	}
+
+	public virtual void Start()
+	{
+		this.StartCoroutine_Auto(this.flickerLight());
+	}
+
+	public new void Update()
+	{
+	}
+
+	/// <summary>
+	/// The first lit phase adds 8 to the light's starting intensity; later ones start from 0, so
+	/// they reach 8.
+	/// </summary>
+	public virtual System.Collections.IEnumerator flickerLight()
+	{
+		while (this.flickering)
+		{
+			yield return new WaitForSeconds(1.7f);
+			((Component)this).gameObject.light.intensity = ((Component)this).gameObject.light.intensity + 8;
+			yield return new WaitForSeconds(1.7f);
+			((Component)this).gameObject.light.intensity = 0f;
+		}
+	}
+}

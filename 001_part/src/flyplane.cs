@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class flyplane : MonoBehaviour
+{
+	public flyplane()
+	{
+	}
+
+	public virtual System.Collections.IEnumerator Start()
+	{
+		// timeScale stays 0.7 after this script disables itself; the 4-second wait is scaled,
+		// about 5.7 real seconds.
+		Time.timeScale = 0.7f;
+		yield return new WaitForSeconds(4);
+		((Behaviour)((Component)this).gameObject.GetComponent(typeof(flyplane))).enabled = false;
+	}
+
+	public new void Update()
+	{
+		((Component)this).transform.Translate(Vector3.forward * 1);
+		((Component)this).transform.Rotate(Vector3.forward * 1);
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using TouchScript.Gestures;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class key_2 : MonoBehaviour
+{
+	public GameObject door_closed;
+
+	public GameObject door_open;
+
+	public GameObject zombie;
+
+	public GameObject rulzombie;
+
+	public key_2()
+	{
+	}
+
+	/// <summary>
+	/// The key hides at once and rulzombie appears; one second later the door swaps and the key
+	/// object is deactivated.
+	/// </summary>
+	public virtual System.Collections.IEnumerator OnTap(Gesture sender)
+	{
+		((Component)this).gameObject.renderer.enabled = false;
+		rulzombie.active = true;
+		yield return new WaitForSeconds(1);
+		UnityEngine.Object.Destroy(door_closed);
+		door_open.active = true;
+		zombie.active = true;
+		((Component)this).gameObject.active = false;
+	}
+}

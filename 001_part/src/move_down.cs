@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class move_down : MonoBehaviour
+{
+	public move_down()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	/// <summary>
+	/// Sinks 0.009 units per frame, so speed follows frame rate.
+	/// </summary>
+	public new void Update()
+	{
+		((Component)this).transform.Translate(Vector3.down * 0.009f);
+	}
+}

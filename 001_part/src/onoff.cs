@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class onoff : MonoBehaviour
+{
+	public GameObject timetime;
+
+	public onoff()
+	{
+	}
+
+	public virtual void OnEnable()
+	{
+		Time.timeScale = 1f;
+		// Toggling off then on reruns timetime's enable; self-deactivation lets this repeat.
+		this.timetime.active = false;
+		this.timetime.active = true;
+		((Component)this).gameObject.active = false;
+	}
+
+	public new void Update()
+	{
+	}
+}

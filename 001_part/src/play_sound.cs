@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class play_sound : MonoBehaviour
+{
+	public play_sound()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider col)
+	{
+		// Play restarts the clip from the start on every Player entry.
+		if ((((Component)col).tag) == "Player")
+		{
+            ((Component)this).gameObject.audio.Play();
+		}
+	}
+}

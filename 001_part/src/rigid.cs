@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class rigid : MonoBehaviour
+{
+	public rigid()
+	{
+	}
+
+	public virtual System.Collections.IEnumerator Start()
+	{
+		// The body stays kinematic for three scaled seconds, then physics takes over.
+		yield return new WaitForSeconds(3);
+		((Component)this).rigidbody.isKinematic = false;
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class scare_spot : MonoBehaviour
+{
+	public Camera maincam;
+
+	public Camera noisecam;
+
+	public Camera scarecam;
+
+	public GameObject scare_sound;
+
+	public scare_spot()
+	{
+	}
+
+	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider col)
+	{
+		if ((((Component)col).tag) == "Player")
+		{
+			// Integer Range excludes its max, so the delay is 3 to 19 whole seconds.
+			yield return new WaitForSeconds(UnityEngine.Random.Range(3, 20));
+			((Component)this.maincam).active = false;
+			((Component)this.noisecam).active = true;
+			// Static shows for 0.1 to 0.5 s, the scare for 0.1 to 0.3 s; deactivating the spot
+			// stops re-triggering.
+			yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 0.5f));
+			((Component)this.scarecam).active = true;
+			this.scare_sound.audio.Play();
+			yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 0.3f));
+			((Component)this.maincam).active = true;
+			((Component)this.noisecam).active = false;
+			((Component)this.scarecam).active = false;
+			((Component)this).gameObject.active = false;
+		}
+	}
+}

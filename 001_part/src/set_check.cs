@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class set_check : MonoBehaviour
+{
+	public set_check()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Overwrites checkpoint_hotel with 666 whenever this object starts.
+		PlayerPrefs.SetInt("checkpoint_hotel", 666);
+	}
+
+	public new void Update()
+	{
+	}
+}

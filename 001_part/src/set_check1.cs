@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class set_check1 : MonoBehaviour
+{
+	public set_check1()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Overwrites checkpoint_hotel with 0 whenever this object starts.
+		PlayerPrefs.SetInt("checkpoint_hotel", 0);
+	}
+
+	public new void Update()
+	{
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class time : MonoBehaviour
+{
+	public time()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Slows the game to a tenth speed until another script changes timeScale.
+		Time.timeScale = 0.1f;
+	}
+
+	public new void Update()
+	{
+	}
+}

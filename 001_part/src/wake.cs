@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class wake : MonoBehaviour
+{
+	public Camera fm;
+
+	public GameObject main;
+
+	public wake()
+	{
+	}
+
+	public virtual System.Collections.IEnumerator Start()
+	{
+		// After ten scaled seconds, cut from the fm camera to main.
+		yield return new WaitForSeconds(10);
+		((Component)this.fm).active = false;
+		this.main.active = true;
+	}
+
+	public new void Update()
+	{
+	}
+}
