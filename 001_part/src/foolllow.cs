@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class foolllow : MonoBehaviour
+{
+	public Transform target;
+
+	public float speed;
+
+	public foolllow()
+	{
+	}
+
+	/// <summary>
+	/// The wolf runs at the target until pickax disables this on a hit.
+	/// </summary>
+	public new void Update()
+	{
+		((Component)this).transform.position = Vector3.MoveTowards(((Component)this).transform.position, this.target.position, this.speed * Time.deltaTime);
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 219
+
+[Serializable]
+public class move_forward : MonoBehaviour
+{
+	public move_forward()
+	{
+	}
+
+	/// <summary>
+	/// Moves the chair 0.009 units forward per frame once last_part enables it.
+	/// </summary>
+	public new void Update()
+	{
+		((Component)this).transform.Translate(Vector3.forward * 0.009f);
+	}
+}
