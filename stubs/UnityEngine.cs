@@ -137,7 +137,7 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 
 		/// <summary>Calls that method on each script of the object; one that returns IEnumerator runs as a coroutine.</summary>
-		public void SendMessage(string methodName, object value)
+		public void SendMessage(string methodName, object value = null)
 		{
 			foreach (var b in components.OfType<MonoBehaviour>().ToList()) b.Call(methodName, value);
 		}
@@ -146,7 +146,11 @@ namespace UnityEngine
 		{
 			base.Remove();
 			Engine.objects.Remove(this);
-			foreach (var b in components.OfType<MonoBehaviour>()) b.Stop();
+			foreach (var c in components)
+			{
+				c.destroyed = true;
+				(c as MonoBehaviour)?.Stop();
+			}
 		}
 
 		public Animation animation => GetComponent<Animation>();
