@@ -8,7 +8,7 @@ public class WolfAndKeyTests : Scene
 {
 	static GameObject Wolf<T>(Transform player) where T : MonoBehaviour
 	{
-		var wolf = Script<T>(s =>
+		return Script<T>(s =>
 		{
 			dynamic shot = s;
 			shot.wolf_alive = Obj(true); shot.wolf_dead = Obj(); shot.flare = Obj(); shot.gunshot = Sound(); shot.maincam = Cam();
@@ -16,7 +16,6 @@ public class WolfAndKeyTests : Scene
 			follow.target = player;
 			follow.speed = 2f;
 		}, typeof(Collider), typeof(foolllow), typeof(Gesture)).gameObject;
-		return wolf;
 	}
 
 	static void Tap(GameObject target) => target.SendMessage("OnTap", target.GetComponent<Gesture>());
@@ -77,6 +76,7 @@ public class WolfAndKeyTests : Scene
 	{
 		var key1 = Script<key_1>(s => { s.door_closed = Obj(true); s.door_open = Obj(); s.zombie = Obj(); }, typeof(Renderer), typeof(Gesture));
 		Tap(key1.gameObject);
+		Assert.True(key1.door_closed != null);
 		Engine.Step();
 		Assert.True(key1.door_closed == null && key1.door_open.activeSelf && key1.zombie.activeSelf);
 		Assert.False(key1.gameObject.renderer.enabled);
