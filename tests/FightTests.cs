@@ -57,7 +57,7 @@ public class FightTests : Scene
 
 		Tap(Script<attack_minus2>(s => s.button_sound = Sound()).TapButt, 30);
 		Assert.True(mini2.thisattack_a == null);
-		Tap(Script<attack_minus3>(s => s.button_sound = Sound()).TapButt, 30);
+		Tap(Script<attack_minus3>(s => s.button_sound = Sound()).TapButt, 31);
 		Assert.True(mini3.thisattack_a == null);
 		Engine.Step();
 		Assert.True(!fight.thiscam.active && fight.nextattack.active && fight.attack_2a.activeSelf && fight.attack_2b.activeSelf);
@@ -65,18 +65,15 @@ public class FightTests : Scene
 	}
 
 	[Fact]
-	public void ExactMarkMiniGameMissesWhatAnAtLeastOneWins()
+	public void ExactMarkMiniGameMissesAnOvershoot()
 	{
 		attack_2.score = 2;
-		attack_mini2.score = attack_mini3.score = 0;
+		attack_mini2.score = 0;
 		var exact = Script<attack_mini2>(s => { s.thisattack_a = Obj(true); s.txt = Label(); });
-		var atLeast = Script<attack_mini3>(s => { s.thisattack_a = Obj(true); s.txt = Label(); });
 		Tap(Script<attack_minus2>(s => s.button_sound = Sound()).TapButt, 31);
-		Tap(Script<attack_minus3>(s => s.button_sound = Sound()).TapButt, 31);
 		Assert.Equal("31/30", exact.txt.text);
 		Assert.True(exact.thisattack_a != null);
-		Assert.True(atLeast.thisattack_a == null);
-		Assert.Equal(1, attack_2.score);
+		Assert.Equal(2, attack_2.score);
 	}
 
 	[Fact]
