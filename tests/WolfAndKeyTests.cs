@@ -69,6 +69,11 @@ public class WolfAndKeyTests : Scene
 		Assert.True(!first.maincam.active && first.mancam.active && first.talk.activeSelf && !first.revolver.activeSelf);
 		Assert.True(!first.canvo.activeSelf && !first.guy1.activeSelf && first.guy2.activeSelf);
 		Assert.False(second.canvo.activeSelf);
+
+		// Each won runs once: the camera that the talk gives back, and a canvo shown again, stay.
+		first.mancam.active = false; first.maincam.active = true; second.canvo.SetActive(true);
+		Engine.Run(0.1f);
+		Assert.True(first.maincam.active && !first.mancam.active && second.canvo.activeSelf);
 	}
 
 	[Fact]

@@ -18,6 +18,7 @@ public class ScoreSystem1 : MonoBehaviour
 	public GameObject talk;
 	public GameObject guy1;
 	public GameObject guy2;
+	private bool wonStarted;
 	
 	public virtual void OnGUI ()
 	{
@@ -29,9 +30,11 @@ public class ScoreSystem1 : MonoBehaviour
 	public virtual void Update (){  
 		if (score >= 5)
 	{
-	// Clamped so the label stops at 5/5.
+	// Clamped so the label stops at 5/5; won starts once.
 	score = 5;
+	if (!wonStarted)
 	StartCoroutine("won");   
+	wonStarted = true;
 	}
 	}
 	public virtual IEnumerator won (){  

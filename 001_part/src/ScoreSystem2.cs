@@ -17,6 +17,7 @@ public class ScoreSystem2 : MonoBehaviour
 	public GameObject canvo;
 	public GameObject unad;
 	public GameObject talk;
+	private bool wonStarted;
 	public virtual void OnGUI ()
 	{
 	txt.text = score.ToString() + "/10";
@@ -25,8 +26,9 @@ public class ScoreSystem2 : MonoBehaviour
 		score = 0;
 	}
 	public virtual void Update (){  
-		if (score >= 10)
+		if (score >= 10 && !wonStarted)
 	{
+	wonStarted = true;
 	StartCoroutine("won");   
 	}
 	}
