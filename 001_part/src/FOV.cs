@@ -20,7 +20,7 @@ public class FOV : MonoBehaviour
 	/// </summary>
 	public new void Update()
 	{
-		Camera cam = (Camera)((Component)this).GetComponent(typeof(Camera));
+		Camera cam = (Camera)this.GetComponent(typeof(Camera));
 		cam.fieldOfView = Mathf.Lerp(cam.fieldOfView, this.zoom, this.speed * Time.deltaTime);
 	}
 }

@@ -17,16 +17,16 @@ public class Talk_girl : MonoBehaviour
 	
 	public IEnumerator OnTriggerEnter(Collider col)
 	{
-		if (((Component) col).tag == "Player")
+		if (col.tag == "Player")
 		{
 			// Unity runs this handler as a coroutine; self-deactivation comes last because
 			// disabling the object stops its coroutines.
 			yield return new WaitForSeconds(1);
-			((Component) maincam).active=false;
-			((Component) girlcam).active=true;
+			maincam.active=false;
+			girlcam.active=true;
 			talk.active=true;
 			key.active=true;
-			((Component) this).gameObject.active=false;
+			gameObject.active=false;
 		}
 	}
 	

@@ -9,7 +9,7 @@ public class activate_other : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider col)
 	{
-		if (((Component) col).tag == "Player")
+		if (col.tag == "Player")
 		{
 			// Only Player-tagged colliders count; repeat entries leave it active.
 			other_object.active=true;

@@ -9,7 +9,7 @@ public class alwaysmove : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Component) this).transform.position += Vector3.zero;
+		transform.position += Vector3.zero;
 	}
 	
 	public virtual void Main()

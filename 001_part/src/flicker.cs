@@ -32,9 +32,9 @@ public class flicker : MonoBehaviour
 		while (this.flickering)
 		{
 			yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 0.5f));
-			((Component)this).light.intensity = 0f;
+			this.light.intensity = 0f;
 			yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 0.5f));
-			((Component)this).light.intensity = 3.79f;
+			this.light.intensity = 3.79f;
 		}
 	}
 }

@@ -32,9 +32,9 @@ public class flicker1 : MonoBehaviour
 		while (this.flickering)
 		{
 			yield return new WaitForSeconds(1.7f);
-			((Component)this).gameObject.light.intensity = ((Component)this).gameObject.light.intensity + 8;
+			this.gameObject.light.intensity = this.gameObject.light.intensity + 8;
 			yield return new WaitForSeconds(1.7f);
-			((Component)this).gameObject.light.intensity = 0f;
+			this.gameObject.light.intensity = 0f;
 		}
 	}
 }

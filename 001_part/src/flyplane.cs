@@ -17,12 +17,12 @@ public class flyplane : MonoBehaviour
 		// about 5.7 real seconds.
 		Time.timeScale = 0.7f;
 		yield return new WaitForSeconds(4);
-		((Behaviour)((Component)this).gameObject.GetComponent(typeof(flyplane))).enabled = false;
+		((Behaviour)gameObject.GetComponent(typeof(flyplane))).enabled = false;
 	}
 
 	public new void Update()
 	{
-		((Component)this).transform.Translate(Vector3.forward * 1);
-		((Component)this).transform.Rotate(Vector3.forward * 1);
+		transform.Translate(Vector3.forward * 1);
+		transform.Rotate(Vector3.forward * 1);
 	}
 }

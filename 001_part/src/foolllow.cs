@@ -19,6 +19,6 @@ public class foolllow : MonoBehaviour
 	/// </summary>
 	public new void Update()
 	{
-		((Component)this).transform.position = Vector3.MoveTowards(((Component)this).transform.position, this.target.position, this.speed * Time.deltaTime);
+		this.transform.position = Vector3.MoveTowards(this.transform.position, this.target.position, this.speed * Time.deltaTime);
 	}
 }

@@ -21,7 +21,7 @@ public class fooooot : MonoBehaviour
 	{
 		// This sets the global listener volume, so it affects every sound.
 		AudioListener.volume = 0.5f;
-		controller = (CharacterController)((Component)this).GetComponent(typeof(CharacterController));
+		controller = (CharacterController)GetComponent(typeof(CharacterController));
 	}
 
 	public new void Update()
@@ -43,14 +43,14 @@ public class fooooot : MonoBehaviour
 		{
 			RaycastHit raycastHit;
 			raycastHit = default(RaycastHit);
-			if (Physics.Raycast(((Component)this).transform.position, Vector3.down, out raycastHit))
+			if (Physics.Raycast(transform.position, Vector3.down, out raycastHit))
 			{
 				string text = ((Component)raycastHit.collider).gameObject.tag;
 				if ((text) == "ground")
 				{
 					// Integer Range excludes its max, so every clip can be picked; Steps must not
 					// be empty.
-					AudioSource.PlayClipAtPoint(Steps[UnityEngine.Random.Range(0, Extensions.get_length(Steps))], ((Component)this).gameObject.transform.position);
+					AudioSource.PlayClipAtPoint(Steps[UnityEngine.Random.Range(0, Extensions.get_length(Steps))], gameObject.transform.position);
 				}
 			}
 		}

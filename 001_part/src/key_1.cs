@@ -27,7 +27,7 @@ public class key_1 : MonoBehaviour
 	{
 		UnityEngine.Object.Destroy(door_closed);
 		door_open.active = true;
-		((Component)this).gameObject.renderer.enabled = false;
+		gameObject.renderer.enabled = false;
 		zombie.active = true;
 		return UnityRuntimeServices.EmptyEnumerator;
 	}

@@ -26,12 +26,12 @@ public class key_2 : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnTap(Gesture sender)
 	{
-		((Component)this).gameObject.renderer.enabled = false;
+		gameObject.renderer.enabled = false;
 		rulzombie.active = true;
 		yield return new WaitForSeconds(1);
 		UnityEngine.Object.Destroy(door_closed);
 		door_open.active = true;
 		zombie.active = true;
-		((Component)this).gameObject.active = false;
+		gameObject.active = false;
 	}
 }

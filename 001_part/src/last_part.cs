@@ -42,15 +42,15 @@ public class last_part : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator Start()
 	{
-		((Component)this.girl_cam1).active = true;
+		this.girl_cam1.active = true;
 		// Resets timeScale so the waits below run at normal speed, whatever an earlier script set.
 		Time.timeScale = 1f;
 		this.txt.active = true;
 		this.norm_girl.active = false;
 		this.neck_girl.active = true;
 		yield return new WaitForSeconds(5);
-		((Component)this.girl_cam1).active = false;
-		((Component)this.girl_cam2).active = true;
+		this.girl_cam1.active = false;
+		this.girl_cam2.active = true;
 		yield return new WaitForSeconds(6);
 		this.chair.audio.Play();
 		((Behaviour)this.chair.GetComponent(typeof(move_forward))).enabled = true;
@@ -63,7 +63,7 @@ public class last_part : MonoBehaviour
 		this.gunshot.audio.Play();
 		this.flare.active = true;
 		yield return new WaitForSeconds(0.2f);
-		((Component)this.endcam).active = true;
+		this.endcam.active = true;
 		yield return new WaitForSeconds(0.5f);
 		this.endtxt.SetActive(true);
 	}

@@ -19,6 +19,6 @@ public class move_down : MonoBehaviour
 	/// </summary>
 	public new void Update()
 	{
-		((Component)this).transform.Translate(Vector3.down * 0.009f);
+		transform.Translate(Vector3.down * 0.009f);
 	}
 }

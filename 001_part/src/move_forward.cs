@@ -15,6 +15,6 @@ public class move_forward : MonoBehaviour
 	/// </summary>
 	public new void Update()
 	{
-		((Component)this).transform.Translate(Vector3.forward * 0.009f);
+		transform.Translate(Vector3.forward * 0.009f);
 	}
 }

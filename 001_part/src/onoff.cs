@@ -18,7 +18,7 @@ public class onoff : MonoBehaviour
 		// Toggling off then on reruns timetime's enable; self-deactivation lets this repeat.
 		this.timetime.active = false;
 		this.timetime.active = true;
-		((Component)this).gameObject.active = false;
+		this.gameObject.active = false;
 	}
 
 	public new void Update()

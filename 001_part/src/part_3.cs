@@ -29,15 +29,15 @@ public class part_3 : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider col)
 	{
-		if ((((Component)col).tag) == "Player")
+		if (col.tag == "Player")
 		{
 			yield return new WaitForSeconds(1);
 			this.old_girl.active = false;
 			this.new_girl.active = true;
-			((Component)this.maincam).active = false;
-			((Component)this.girlcam).active = true;
+			this.maincam.active = false;
+			this.girlcam.active = true;
 			this.txt.active = true;
-			((Component)this).gameObject.active = true;
+			this.gameObject.active = true;
 		}
 	}
 }

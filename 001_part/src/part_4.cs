@@ -21,13 +21,13 @@ public class part_4 : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider col)
 	{
 		// Only colliders tagged Player trigger the cut.
-		if ((((Component)col).tag) == "Player")
+		if (col.tag == "Player")
 		{
-            ((Component)this.maincam).active = false;
-            ((Component)this.zombiecam).active = true;
+            this.maincam.active = false;
+            this.zombiecam.active = true;
             this.talk.active = true;
             // Destroying the trigger makes the cutaway to zombiecam happen only once.
-            UnityEngine.Object.Destroy(((Component)this).gameObject);
+            UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 }

@@ -27,19 +27,19 @@ public class pickax : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnTap(Gesture sender)
 	{
-		((Component)this).gameObject.collider.enabled = false;
+		this.gameObject.collider.enabled = false;
 		ScoreSystem1.score++;
 		this.flare.active = true;
         this.gunshot.audio.Play();
 		// The flare shows for 0.1 scaled seconds; the dead wolf stays 8 seconds before this object
 		// is destroyed.
 		yield return new WaitForSeconds(0.1f);
-		((Behaviour)((Component)this).gameObject.GetComponent(typeof(foolllow))).enabled = false;
+		((Behaviour)this.gameObject.GetComponent(typeof(foolllow))).enabled = false;
 		this.flare.active = false;
 		this.wolf_alive.active = false;
 		this.wolf_dead.active = true;
 		Handheld.Vibrate();
 		yield return new WaitForSeconds(8);
-		UnityEngine.Object.Destroy(((Component)this).gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 }

@@ -13,9 +13,9 @@ public class play_sound : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider col)
 	{
 		// Play restarts the clip from the start on every Player entry.
-		if ((((Component)col).tag) == "Player")
+		if (col.tag == "Player")
 		{
-            ((Component)this).gameObject.audio.Play();
+            gameObject.audio.Play();
 		}
 	}
 }

@@ -15,6 +15,6 @@ public class rigid : MonoBehaviour
 	{
 		// The body stays kinematic for three scaled seconds, then physics takes over.
 		yield return new WaitForSeconds(3);
-		((Component)this).rigidbody.isKinematic = false;
+		rigidbody.isKinematic = false;
 	}
 }

@@ -21,22 +21,22 @@ public class scare_spot : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider col)
 	{
-		if ((((Component)col).tag) == "Player")
+		if (col.tag == "Player")
 		{
 			// Integer Range excludes its max, so the delay is 3 to 19 whole seconds.
 			yield return new WaitForSeconds(UnityEngine.Random.Range(3, 20));
-			((Component)this.maincam).active = false;
-			((Component)this.noisecam).active = true;
+			this.maincam.active = false;
+			this.noisecam.active = true;
 			// Static shows for 0.1 to 0.5 s, the scare for 0.1 to 0.3 s; deactivating the spot
 			// stops re-triggering.
 			yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 0.5f));
-			((Component)this.scarecam).active = true;
+			this.scarecam.active = true;
 			this.scare_sound.audio.Play();
 			yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 0.3f));
-			((Component)this.maincam).active = true;
-			((Component)this.noisecam).active = false;
-			((Component)this.scarecam).active = false;
-			((Component)this).gameObject.active = false;
+			this.maincam.active = true;
+			this.noisecam.active = false;
+			this.scarecam.active = false;
+			this.gameObject.active = false;
 		}
 	}
 }

@@ -21,21 +21,21 @@ public class scare_spot1 : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider col)
 	{
-		if ((((Component)col).tag) == "Player")
+		if (col.tag == "Player")
 		{
 			// Integer Range gives a 3 to 19 second delay; noisecam is only switched off here,
 			// never on.
 			yield return new WaitForSeconds(UnityEngine.Random.Range(3, 20));
-			((Component)this.maincam).active = false;
-			((Component)this.scarecam).active = true;
+			this.maincam.active = false;
+			this.scarecam.active = true;
 			this.scare_sound.audio.Play();
 			// The scare frame lasts 0.1 to 0.3 s, then the spot deactivates so it cannot fire
 			// again.
 			yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 0.3f));
-			((Component)this.maincam).active = true;
-			((Component)this.noisecam).active = false;
-			((Component)this.scarecam).active = false;
-			((Component)this).gameObject.active = false;
+			this.maincam.active = true;
+			this.noisecam.active = false;
+			this.scarecam.active = false;
+			this.gameObject.active = false;
 		}
 	}
 }

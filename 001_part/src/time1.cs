@@ -42,67 +42,67 @@ public class time1 : MonoBehaviour
 	{
 		// The crossfade name must match a clip on the zombie's Animation.
 		this.zombie.animation.CrossFade("attck01");
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		// Waits from here are scaled: at 0.6, a 0.1 s wait lasts about 0.17 real seconds.
 		Time.timeScale = 0.6f;
 		yield return new WaitForSeconds(0.3f);
 		this.blood.active = true;
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		// At 0.01 s this flash lasts roughly a single frame.
 		yield return new WaitForSeconds(0.01f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		yield return new WaitForSeconds(0.3f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		// The longer 0.5 s pause splits the static flicker into two bursts.
 		yield return new WaitForSeconds(0.5f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = false;
-		((Component)this.maincam).active = true;
+		this.static_cam.active = false;
+		this.maincam.active = true;
 		yield return new WaitForSeconds(0.1f);
-		((Component)this.static_cam).active = true;
-		((Component)this.maincam).active = false;
+		this.static_cam.active = true;
+		this.maincam.active = false;
 		// A full second on static hides the teardown that follows.
 		yield return new WaitForSeconds(1);
         // Normal speed is restored first so the 4-second wake wait runs in real time.
@@ -114,16 +114,16 @@ public class time1 : MonoBehaviour
 		UnityEngine.Object.Destroy(this.level_1_ob);
 		UnityEngine.Object.Destroy(this.zombie);
 		this.txt.active = true;
-		((Component)this.maincam).active = false;
-		((Component)this.static_cam).active = false;
-		((Component)this.wake_cam).active = true;
+		this.maincam.active = false;
+		this.static_cam.active = false;
+		this.wake_cam.active = true;
 		this.fire.active = true;
 		yield return new WaitForSeconds(4);
 		// Widens realmaincam before handing over; deactivating this object ends the sequence.
 		this.realmaincam.fieldOfView = 120f;
-		((Component)this.wake_cam).active = false;
-		((Component)this.realmaincam).active = true;
-		((Component)this).gameObject.active = false;
+		this.wake_cam.active = false;
+		this.realmaincam.active = true;
+		this.gameObject.active = false;
 	}
 
 	public new void Update()

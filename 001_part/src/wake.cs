@@ -19,7 +19,7 @@ public class wake : MonoBehaviour
 	{
 		// After ten scaled seconds, cut from the fm camera to main.
 		yield return new WaitForSeconds(10);
-		((Component)this.fm).active = false;
+		this.fm.active = false;
 		this.main.active = true;
 	}
 

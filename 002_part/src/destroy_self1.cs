@@ -12,8 +12,8 @@ public destroy_self1() {
 }
 
 public virtual IEnumerator Start() {
-    yield return new WaitForSeconds((float)(10));
-    Destroy(((Component)(this)).gameObject);
+    yield return new WaitForSeconds(10);
+    Destroy(gameObject);
     // This still runs because Destroy takes effect at frame end, so both objects go in the same
     // frame.
     Destroy(other_Object);

@@ -11,8 +11,8 @@ public destroy_self2() {
 
 public virtual IEnumerator Start() {
     // Waits 4 s of scaled time, so a timeScale of 0 holds the removal.
-    yield return new WaitForSeconds((float)(4));
-    Destroy(((Component)(this)).gameObject);
+    yield return new WaitForSeconds(4);
+    Destroy(gameObject);
 }
 
 public virtual void Update() {

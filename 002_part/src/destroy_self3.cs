@@ -12,8 +12,8 @@ public destroy_self3() {
 public virtual IEnumerator Start() {
     // If the object is deactivated before 16 s, this coroutine stops and the object is never
     // removed.
-    yield return new WaitForSeconds((float)(16));
-    Destroy(((Component)(this)).gameObject);
+    yield return new WaitForSeconds(16);
+    Destroy(gameObject);
 }
 
 public virtual void Update() {

@@ -12,8 +12,8 @@ public destroy_self4() {
 }
 
 public virtual IEnumerator Start() {
-    yield return new WaitForSeconds((float)(1));
-    Destroy(((Component)(this)).gameObject);
+    yield return new WaitForSeconds(1);
+    Destroy(gameObject);
     // Destroy is deferred, so the linked object is still removed 1 s after Start, along with this
     // one.
     Destroy(other_Object);

@@ -12,8 +12,8 @@ public destroy_self6() {
 public virtual IEnumerator Start() {
     // Hides the object rather than destroying it. Start runs only once, so re-enabling it does not
     // restart the timer.
-    yield return new WaitForSeconds((float)(2));
-    ((Component)(this)).gameObject.active = false;
+    yield return new WaitForSeconds(2);
+    gameObject.active = false;
 }
 
 public virtual void Update() {

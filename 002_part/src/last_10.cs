@@ -29,7 +29,7 @@ public virtual IEnumerator Start() {
     yield return new WaitForSeconds(0.100000001490116f);
     // Turns off mancam's object only after the text appears, 0.9 s after Start.
     txt.active = true;
-    ((Component)(mancam)).active = false;
+    mancam.active = false;
 }
 
 public virtual void Update() {
