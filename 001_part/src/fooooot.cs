@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 #pragma warning disable 219
 
@@ -42,15 +41,13 @@ public class fooooot : MonoBehaviour
 		if (isWalking)
 		{
 			RaycastHit raycastHit;
-			raycastHit = default(RaycastHit);
 			if (Physics.Raycast(transform.position, Vector3.down, out raycastHit))
 			{
-				string text = ((Component)raycastHit.collider).gameObject.tag;
-				if ((text) == "ground")
+				if (raycastHit.collider.gameObject.tag == "ground")
 				{
 					// Integer Range excludes its max, so every clip can be picked; Steps must not
 					// be empty.
-					AudioSource.PlayClipAtPoint(Steps[UnityEngine.Random.Range(0, Extensions.get_length(Steps))], gameObject.transform.position);
+					AudioSource.PlayClipAtPoint(Steps[UnityEngine.Random.Range(0, Steps.Length)], gameObject.transform.position);
 				}
 			}
 		}
