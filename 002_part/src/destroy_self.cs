@@ -11,7 +11,7 @@ public destroy_self() {
 
 public virtual IEnumerator Start() {
     // Runs as a coroutine and removes this object after 0.6 s of scaled time.
-    yield return new WaitForSeconds(0.600000023841858f);
+    yield return new WaitForSeconds(0.6f);
     Destroy(gameObject);
 }
 

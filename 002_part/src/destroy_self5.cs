@@ -11,7 +11,7 @@ public destroy_self5() {
 
 public virtual IEnumerator Start() {
     // Uses the same 0.6 s lifetime as destroy_self, written as a float literal.
-    yield return new WaitForSeconds(0.600000023841858f);
+    yield return new WaitForSeconds(0.6f);
     Destroy(gameObject);
 }
 

@@ -20,13 +20,13 @@ public last_10() {
 }
 
 public virtual IEnumerator Start() {
-    yield return new WaitForSeconds(0.800000011920929f);
+    yield return new WaitForSeconds(0.8f);
     // The main camera is switched on before mancam is turned off, so a camera stays active
     // throughout.
     maincam.active = true;
     revolver.active = false;
     spirits.active = true;
-    yield return new WaitForSeconds(0.100000001490116f);
+    yield return new WaitForSeconds(0.1f);
     // Turns off mancam's object only after the text appears, 0.9 s after Start.
     txt.active = true;
     mancam.active = false;
