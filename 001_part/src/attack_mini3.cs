@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -30,7 +29,7 @@ public class attack_mini3 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		txt.text = RuntimeServices.op_Addition(score.ToString(), "/30");
+		txt.text = score.ToString() + "/30";
 	}
 
 	public virtual void Update()

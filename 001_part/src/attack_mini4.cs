@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -30,7 +29,7 @@ public class attack_mini4 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		txt.text = RuntimeServices.op_Addition(score.ToString(), "/35");
+		txt.text = score.ToString() + "/35";
 	}
 
 	public virtual void Update()
