@@ -236,8 +236,6 @@ namespace UnityEngine
 			Resume(r);
 		}
 
-		public void StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
-
 		/// <summary>By name: a method that returns no IEnumerator is simply called.</summary>
 		public void StartCoroutine(string methodName) => Call(methodName);
 

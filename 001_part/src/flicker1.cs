@@ -16,7 +16,7 @@ public class flicker1 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		this.StartCoroutine_Auto(this.flickerLight());
+		this.StartCoroutine(this.flickerLight());
 	}
 
 	public new void Update()
