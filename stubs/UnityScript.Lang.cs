@@ -4,11 +4,6 @@ using System.Collections;
 
 namespace UnityScript.Lang
 {
-	public static class Extensions
-	{
-		public static int get_length(Array array) => array.Length;
-	}
-
 	public static class UnityRuntimeServices
 	{
 		public static readonly IEnumerator EmptyEnumerator = Array.Empty<object>().GetEnumerator();
