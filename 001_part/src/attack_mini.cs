@@ -19,10 +19,6 @@ public class attack_mini : MonoBehaviour
 
 	public Text txt;
 
-	static attack_mini()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

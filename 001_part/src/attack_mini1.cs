@@ -19,10 +19,6 @@ public class attack_mini1 : MonoBehaviour
 
 	public Text txt;
 
-	static attack_mini1()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -19,10 +19,6 @@ public class attack_mini2 : MonoBehaviour
 
 	public Text txt;
 
-	static attack_mini2()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -19,10 +19,6 @@ public class attack_mini3 : MonoBehaviour
 
 	public Text txt;
 
-	static attack_mini3()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

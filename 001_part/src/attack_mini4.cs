@@ -19,10 +19,6 @@ public class attack_mini4 : MonoBehaviour
 
 	public Text txt;
 
-	static attack_mini4()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -19,10 +19,6 @@ public class attack_mini5 : MonoBehaviour
 
 	public Text txt;
 
-	static attack_mini5()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
