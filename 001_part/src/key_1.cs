@@ -4,8 +4,6 @@ using TouchScript.Gestures;
 using UnityEngine;
 using UnityScript.Lang;
 
-#pragma warning disable 219
-
 [Serializable]
 public class key_1 : MonoBehaviour
 {

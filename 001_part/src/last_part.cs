@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityScript.Lang;
 
-#pragma warning disable 219
-
 [Serializable]
 public class last_part : MonoBehaviour
 {

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 219
-
 [Serializable]
 public class move_forward : MonoBehaviour
 {

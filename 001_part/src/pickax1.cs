@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using TouchScript.Gestures;
 using UnityEngine;
 
-#pragma warning disable 219
-
 [Serializable]
 public class pickax1 : MonoBehaviour
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-#pragma warning disable 219
-
 [Serializable]
 public class time1 : MonoBehaviour
 {
