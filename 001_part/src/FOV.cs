@@ -16,7 +16,7 @@ public class FOV : MonoBehaviour
 	/// Once view_tube enables it, brings this camera's field of view toward zoom by speed*deltaTime
 	/// of the way each frame.
 	/// </summary>
-	public new void Update()
+	public virtual void Update()
 	{
 		Camera cam = (Camera)this.GetComponent(typeof(Camera));
 		cam.fieldOfView = Mathf.Lerp(cam.fieldOfView, this.zoom, this.speed * Time.deltaTime);

@@ -17,7 +17,7 @@ public class flicker : MonoBehaviour
 		this.StartCoroutine(this.flickerLight());
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 

@@ -17,7 +17,7 @@ public class flicker1 : MonoBehaviour
 		this.StartCoroutine(this.flickerLight());
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 

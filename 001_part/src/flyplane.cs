@@ -18,7 +18,7 @@ public class flyplane : MonoBehaviour
 		((Behaviour)gameObject.GetComponent(typeof(flyplane))).enabled = false;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 		transform.Translate(Vector3.forward * 1);
 		transform.Rotate(Vector3.forward * 1);

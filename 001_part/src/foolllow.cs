@@ -15,7 +15,7 @@ public class foolllow : MonoBehaviour
 	/// <summary>
 	/// The wolf runs at the target until pickax disables this on a hit.
 	/// </summary>
-	public new void Update()
+	public virtual void Update()
 	{
 		this.transform.position = Vector3.MoveTowards(this.transform.position, this.target.position, this.speed * Time.deltaTime);
 	}

@@ -21,7 +21,7 @@ public class fooooot : MonoBehaviour
 		controller = (CharacterController)GetComponent(typeof(CharacterController));
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 		// Speeds above about 0.39 units per second (squared 0.15) count as walking.
 		if (!(controller.velocity.sqrMagnitude <= 0.15f))

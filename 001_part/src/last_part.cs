@@ -66,7 +66,7 @@ public class last_part : MonoBehaviour
 		this.endtxt.SetActive(true);
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

@@ -15,7 +15,7 @@ public class lookat : MonoBehaviour
 		this.rotationSpeed = 5f;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 		// The blend factor is rotationSpeed*deltaTime; at 60 fps, 5/60 ≈ 0.083 of the remaining
 		// turn per frame.

@@ -15,7 +15,7 @@ public class move_down : MonoBehaviour
 	/// <summary>
 	/// Sinks 0.009 units per frame, so speed follows frame rate.
 	/// </summary>
-	public new void Update()
+	public virtual void Update()
 	{
 		transform.Translate(Vector3.down * 0.009f);
 	}

@@ -11,7 +11,7 @@ public class move_forward : MonoBehaviour
 	/// <summary>
 	/// Moves the chair 0.009 units forward per frame once last_part enables it.
 	/// </summary>
-	public new void Update()
+	public virtual void Update()
 	{
 		transform.Translate(Vector3.forward * 0.009f);
 	}

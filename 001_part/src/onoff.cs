@@ -19,7 +19,7 @@ public class onoff : MonoBehaviour
 		this.gameObject.active = false;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

@@ -14,7 +14,7 @@ public class set_check : MonoBehaviour
 		PlayerPrefs.SetInt("checkpoint_hotel", 666);
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

@@ -14,7 +14,7 @@ public class set_check1 : MonoBehaviour
 		PlayerPrefs.SetInt("checkpoint_hotel", 0);
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

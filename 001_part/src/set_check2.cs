@@ -14,7 +14,7 @@ public class set_check2 : MonoBehaviour
 		PlayerPrefs.SetInt("ads", 0);
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

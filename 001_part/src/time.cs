@@ -14,7 +14,7 @@ public class time : MonoBehaviour
 		Time.timeScale = 0.1f;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

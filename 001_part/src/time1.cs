@@ -124,7 +124,7 @@ public class time1 : MonoBehaviour
 		this.gameObject.active = false;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

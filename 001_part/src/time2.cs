@@ -16,7 +16,7 @@ public class time2 : MonoBehaviour
 		Time.timeScale = 0.5f;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

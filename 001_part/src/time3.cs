@@ -21,7 +21,7 @@ public class time3 : MonoBehaviour
 		Time.timeScale = 0.05f;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }

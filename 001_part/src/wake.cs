@@ -21,7 +21,7 @@ public class wake : MonoBehaviour
 		this.main.active = true;
 	}
 
-	public new void Update()
+	public virtual void Update()
 	{
 	}
 }
