@@ -11,10 +11,10 @@ public class SplashScript_Legacy : MonoBehaviour
 		for (int i = 0; i < particleEmitter.particleCount; i++) {
 			if(particles[i].energy <= particleEmitter.maxEnergy) {
 			}else{
-			Transform splashh = (Transform)Instantiate(splash, particles[i].position, Quaternion.identity);
+			Transform splashClone = (Transform)Instantiate(splash, particles[i].position, Quaternion.identity);
 			// Zero energy ends the particle.
 			particles[i].energy =  0f;
-			Destroy(splashh.gameObject, 0.5f);
+			Destroy(splashClone.gameObject, 0.5f);
 			}
 		}
 		// The edited array is assigned back so the zeroed energies reach the emitter.

@@ -16,10 +16,10 @@ public class change_cam : MonoBehaviour
 	/// </summary>
 	public virtual void OnEnable()
 	{
-		StartCoroutine("wook");
+		StartCoroutine("backToMaincam");
 	}
 
-	public virtual IEnumerator wook()
+	public virtual IEnumerator backToMaincam()
 	{
 		yield return new WaitForSeconds(2f);
 		maincam.active = true;
